@@ -1,0 +1,73 @@
+#!/usr/bin/env python3
+# Starts the site (start.sh) on a copy of src/ with a fresh database, drives it over HTTP as a
+# user would, and ends with "N passed, N failed".
+import os, re, shutil, signal, sqlite3, subprocess, sys, tempfile, time, traceback
+import urllib.error, urllib.parse, urllib.request, http.cookiejar
+
+ROOT = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
+PORT = os.environ.get("TEST_PORT", "8181")
+URL = "http://127.0.0.1:" + PORT
+opener = urllib.request.build_opener(urllib.request.HTTPCookieProcessor(http.cookiejar.CookieJar()))
+
+
+def get(path, data=None):
+    try:
+        with opener.open(URL + path, data, timeout=120) as r:
+            return r.status, r.read().decode(), r.url
+    except urllib.error.HTTPError as e:
+        return e.code, e.read().decode(), e.url
+
+
+def post(path, fields):
+    status, form, _ = get(path)
+    token = re.search(r'name="__RequestVerificationToken" type="hidden" value="([^"]+)"', form).group(1)
+    return get(path, urllib.parse.urlencode(dict(fields, __RequestVerificationToken=token)).encode())
+
+
+def rows(sql, *args):
+    with sqlite3.connect(DB) as c:
+        return c.execute(sql, args).fetchall()
+
+
+def add_author(name, book):
+    with sqlite3.connect(DB) as c:
+        return c.execute("INSERT INTO Authors (authorName, bookID) VALUES (?, ?)", (name, book)).lastrowid
+
+
+def test_list():
+    add_author("Frank Herbert", 1)
+    status, body, _ = get("/Authors")
+    assert status == 200 and "Frank Herbert" in body and "Dune" in body, body
+
+
+SITE = tempfile.mkdtemp()
+shutil.copytree(os.path.join(ROOT, "src"), SITE, dirs_exist_ok=True, ignore=shutil.ignore_patterns("*.db", "obj"))
+DB = os.path.join(SITE, "App_Data", "Library.db")
+with sqlite3.connect(DB) as c:
+    c.executescript(open(os.path.join(ROOT, "src", "App_Data", "schema.sql")).read())
+    c.executemany("INSERT INTO Books (bookName, ISBN) VALUES (?, ?)", [("Dune", "0441013597"), ("Emma", "0141439580")])
+site = subprocess.Popen([os.path.join(ROOT, "start.sh")], start_new_session=True, stdout=subprocess.DEVNULL,
+                        env=dict(os.environ, SITE=SITE, PORT=PORT, FCGI_PORT=os.environ.get("TEST_FCGI_PORT", "9181")))
+passed = failed = 0
+try:
+    for _ in range(120):
+        try:
+            urllib.request.urlopen(URL + "/Authors", timeout=120)
+            break
+        except (urllib.error.URLError, ConnectionError):
+            time.sleep(1)
+    for name, test in [(n, f) for n, f in list(globals().items()) if n.startswith("test_")]:
+        try:
+            test()
+            passed += 1
+            print("PASS", name)
+        except Exception:
+            failed += 1
+            print("FAIL", name)
+            traceback.print_exc()
+finally:
+    os.killpg(site.pid, signal.SIGTERM)
+    site.wait()
+    shutil.rmtree(SITE)
+print(f"{passed} passed, {failed} failed")
+sys.exit(1 if failed or not passed else 0)
