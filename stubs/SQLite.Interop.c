@@ -35,9 +35,6 @@ const char *SI8dd2c969f2a6a31e(S st, int i, int *len) LEN(sqlite3_column_decltyp
 int SI4983499b64278231(S st, int i) { return sqlite3_column_type(st, i); }
 long long SIf8364af380546f2d(S st, int i) { return sqlite3_column_int64(st, i); }
 int SIbff6307869d58daf(S st, int i) { return sqlite3_column_int(st, i); }
-double SIa3f7b31190ce0815(S st, int i) { return sqlite3_column_double(st, i); }
-const void *SIbc9b0b73a965892b(S st, int i) { return sqlite3_column_blob(st, i); }
-int SId99ac2a61d035e11(S st, int i) { return sqlite3_column_bytes(st, i); }
 const unsigned char *SIe2cb515ade8c0235(S st, int i, int *len) /* column_text_interop */
 {
     const unsigned char *r = sqlite3_column_text(st, i);
@@ -47,28 +44,19 @@ const unsigned char *SIe2cb515ade8c0235(S st, int i, int *len) /* column_text_in
 int SI31a566678d8c54ab(S st) { return sqlite3_bind_parameter_count(st); }
 const char *SIa9b758d3ae2e9aea(S st, int i, int *len) LEN(sqlite3_bind_parameter_name(st, i)) /* bind_parameter_name_interop */
 int SIde347320a2d725fa(S st, int i, int v) { return sqlite3_bind_int(st, i, v); }
-int SI46481015c7f49c68(S st, int i, long long v) { return sqlite3_bind_int64(st, i, v); }
-int SI5b7374ef2d63d8eb(S st, int i, double v) { return sqlite3_bind_double(st, i, v); }
-int SIa618e7f1e95b5c32(S st, int i) { return sqlite3_bind_null(st, i); }
 int SI2bc16556d60ccfcd(S st, int i, const char *v, int n, void *r) { return sqlite3_bind_text(st, i, v, n, SQLITE_TRANSIENT); }
-int SId6deafdcc0c75049(S st, int i, const void *v, int n, void *r) { return sqlite3_bind_blob(st, i, v, n, SQLITE_TRANSIENT); }
 const char *SI9bf461db9bf83c22(D db, int *len) LEN(sqlite3_errmsg(db)) /* errmsg_interop */
 const char *SIdfd4d81e1791b463(int rc) { return sqlite3_errstr(rc); }
-int SI45d842f2d2322061(D db) { return sqlite3_errcode(db); }
-int SI03ee1370ff2172fd(D db) { return sqlite3_extended_errcode(db); }
 int SI6e6c544c028b2de9(D db) { return sqlite3_changes(db); } /* changes_interop */
-long long SI3f596ca698b243fc(D db) { return sqlite3_last_insert_rowid(db); }
 int SI3d45b939740dff51(D db) { return sqlite3_get_autocommit(db); }
 int SI8e33e5864c547f3f(D db, int ms) { return sqlite3_busy_timeout(db, ms); }
-const char *SI32b0162a49ae8729(void) { return sqlite3_libversion(); }
-const char *SI609efcf96ea8408a(void) { return sqlite3_sourceid(); }
 void *SIfd52d1389825aac4(D db, int (*f)(void *), void *u) { return sqlite3_commit_hook(db, f, u); }
 void *SIea4313bfab0cfe57(D db, void (*f)(void *), void *u) { return sqlite3_rollback_hook(db, f, u); }
 void *SI546abd8b90c0f48d(D db, void (*f)(void *, int, const char *, const char *, sqlite3_int64), void *u)
 { return sqlite3_update_hook(db, f, u); }
 long SI3f8b1cdb4dc92eff(D db, unsigned m, int (*f)(unsigned, void *, void *, void *), void *u)
 { return sqlite3_trace_v2(db, m, f, u); }
-int SI2c7820fd77bf7594(D db, int (*f)(void *, int, const char *, const char *, const char *, const char *), void *u)
+long SI2c7820fd77bf7594(D db, int (*f)(void *, int, const char *, const char *, const char *, const char *), void *u)
 { return sqlite3_set_authorizer(db, f, u); }
 void SI4ceb9ee614df7639(D db, int (*f)(void *, int), void *u) { sqlite3_busy_handler(db, f, u); }
 void SI0a8f1a0337a9feb7(D db, int n, int (*f)(void *), void *u) { sqlite3_progress_handler(db, n, f, u); }
