@@ -19,9 +19,8 @@ def get(path, data=None):
 
 
 def post(path, fields):
-    status, form, _ = get(path)
-    token = re.search(r'name="__RequestVerificationToken" type="hidden" value="([^"]+)"', form).group(1)
-    return get(path, urllib.parse.urlencode(dict(fields, __RequestVerificationToken=token)).encode())
+    hidden = dict(re.findall(r'name="([^"]+)" type="hidden" value="([^"]*)"', get(path)[1]))
+    return get(path, urllib.parse.urlencode(dict(hidden, **fields)).encode())
 
 
 def rows(sql, *args):
@@ -38,6 +37,46 @@ def test_list():
     add_author("Frank Herbert", 1)
     status, body, _ = get("/Authors")
     assert status == 200 and "Frank Herbert" in body and "Dune" in body, body
+
+
+def test_home():
+    status, body, _ = get("/")
+    assert status == 200 and 'href="/Authors"' in body, body
+
+
+def test_details():
+    status, body, _ = get("/Authors/Details/%d" % add_author("Jane Austen", 2))
+    assert status == 200 and "Jane Austen" in body and "Emma" in body, body
+
+
+def test_create():
+    assert '<option value="2">Emma</option>' in get("/Authors/Create")[1]
+    status, body, url = post("/Authors/Create", {"authorName": "Ursula Le Guin", "bookID": 2})
+    assert status == 200 and url.endswith("/Authors"), url
+    assert rows("SELECT bookID FROM Authors WHERE authorName = 'Ursula Le Guin'") == [(2,)]
+
+
+def test_edit():
+    id = add_author("Mary Shelley", 1)
+    url = post("/Authors/Edit/%d" % id, {"authorName": "Mary W. Shelley", "bookID": 2})[2]
+    assert url.endswith("/Authors"), url
+    assert rows("SELECT authorName, bookID FROM Authors WHERE authorID = ?", id) == [("Mary W. Shelley", 2)]
+
+
+def test_delete():
+    id = add_author("Nobody", 1)
+    url = post("/Authors/Delete/%d" % id, {})[2]
+    assert url.endswith("/Authors") and rows("SELECT * FROM Authors WHERE authorID = ?", id) == [], url
+
+
+def test_error_paths():
+    for action in ("Details", "Edit", "Delete"):
+        assert get("/Authors/" + action)[0] == 400, action
+        assert get("/Authors/%s/999" % action)[0] == 404, action
+    count = rows("SELECT COUNT(*) FROM Authors")
+    status, body, url = post("/Authors/Create", {"authorName": "", "bookID": 1})
+    assert url.endswith("/Authors/Create") and "* Required" in body, body
+    assert rows("SELECT COUNT(*) FROM Authors") == count
 
 
 SITE = tempfile.mkdtemp()
