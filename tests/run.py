@@ -82,9 +82,6 @@ def test_error_paths():
 SITE = tempfile.mkdtemp()
 shutil.copytree(os.path.join(ROOT, "src"), SITE, dirs_exist_ok=True, ignore=shutil.ignore_patterns("*.db", "obj"))
 DB = os.path.join(SITE, "App_Data", "Library.db")
-with sqlite3.connect(DB) as c:
-    c.executescript(open(os.path.join(ROOT, "src", "App_Data", "schema.sql")).read())
-    c.executemany("INSERT INTO Books (bookName, ISBN) VALUES (?, ?)", [("Dune", "0441013597"), ("Emma", "0141439580")])
 site = subprocess.Popen([os.path.join(ROOT, "start.sh")], start_new_session=True, stdout=subprocess.DEVNULL,
                         env=dict(os.environ, SITE=SITE, PORT=PORT, FCGI_PORT=os.environ.get("TEST_FCGI_PORT", "9181")))
 passed = failed = 0
@@ -95,6 +92,8 @@ try:
             break
         except (urllib.error.URLError, ConnectionError):
             time.sleep(1)
+    with sqlite3.connect(DB) as c:  # start.sh created the database from schema.sql
+        c.executemany("INSERT INTO Books (bookName, ISBN) VALUES (?, ?)", [("Dune", "0441013597"), ("Emma", "0141439580")])
     for name, test in [(n, f) for n, f in list(globals().items()) if n.startswith("test_")]:
         try:
             test()
